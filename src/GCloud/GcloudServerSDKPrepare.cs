@@ -1,5 +1,4 @@
 using System;
-using ShareUse;
 using System.Runtime.InteropServices;
 
 namespace GCloud

@@ -14,6 +14,108 @@ namespace GCloud
 
     public delegate void RetServerList(bool isOK, List<GServerInfo> servers);
 
+    public class GServerInfo
+    {
+    }
+
+    public class TdirInitInfo : ApolloBufferBase
+    {
+        /// <summary>
+        /// Where the directory server is found.
+        /// </summary>
+        public string Url;
+
+        public override void WriteTo(ApolloBufferWriter writer)
+        {
+            writer.Write(this.Url);
+        }
+
+        public override void ReadFrom(ApolloBufferReader reader)
+        {
+            reader.Read(ref this.Url);
+        }
+    }
+
+    public class TreeCollection : ApolloBufferBase
+    {
+        public List<TreeInfo> Trees;
+
+        public override void WriteTo(ApolloBufferWriter writer)
+        {
+            writer.Write<TreeInfo>(this.Trees);
+        }
+
+        public override void ReadFrom(ApolloBufferReader reader)
+        {
+            reader.Read<List<TreeInfo>>(ref this.Trees);
+        }
+    }
+
+    public class TreeInfo : ApolloBufferBase
+    {
+        public int TreeId;
+
+        public List<NodeWrapper> Nodes;
+
+        public override void WriteTo(ApolloBufferWriter writer)
+        {
+            writer.Write(this.TreeId);
+            writer.Write<NodeWrapper>(this.Nodes);
+        }
+
+        public override void ReadFrom(ApolloBufferReader reader)
+        {
+            reader.Read(ref this.TreeId);
+            reader.Read<List<NodeWrapper>>(ref this.Nodes);
+        }
+    }
+
+    /// <summary>
+    /// One node of a tree; the enums travel as ints.
+    /// </summary>
+    public class NodeWrapper : ApolloBufferBase
+    {
+        public TreeNodeType Type;
+
+        public int Id;
+
+        public int ParentId;
+
+        public string Name;
+
+        public TreeNodeFlag Flag;
+
+        public TreeNodeTag Tag;
+
+        public string Url;
+
+        public override void WriteTo(ApolloBufferWriter writer)
+        {
+            writer.Write((int)this.Type);
+            writer.Write(this.Id);
+            writer.Write(this.ParentId);
+            writer.Write(this.Name);
+            writer.Write((int)this.Flag);
+            writer.Write((int)this.Tag);
+            writer.Write(this.Url);
+        }
+
+        public override void ReadFrom(ApolloBufferReader reader)
+        {
+            int type = 0, flag = 0, tag = 0;
+            reader.Read(ref type);
+            reader.Read(ref this.Id);
+            reader.Read(ref this.ParentId);
+            reader.Read(ref this.Name);
+            reader.Read(ref flag);
+            reader.Read(ref tag);
+            reader.Read(ref this.Url);
+            this.Type = (TreeNodeType)type;
+            this.Flag = (TreeNodeFlag)flag;
+            this.Tag = (TreeNodeTag)tag;
+        }
+    }
+
     /// <summary>
     /// Members use only bits 16 to 128 and combine with OR, e.g. Heavy|Fine is 80.
     /// </summary>

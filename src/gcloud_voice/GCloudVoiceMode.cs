@@ -1,4 +1,3 @@
-using ShareUse;
 
 namespace gcloud_voice
 {

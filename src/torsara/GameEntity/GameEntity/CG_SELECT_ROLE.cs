@@ -1,4 +1,3 @@
-using PBWrap;
 using ProtoBuf;
 
 namespace torsara.GameEntity.GameEntity

@@ -1,4 +1,3 @@
-using PBWrap;
 using ProtoBuf;
 using System.Collections.Generic;
 
