@@ -3,7 +3,7 @@ namespace GCloud
 	public class GCloudCommon
 	{
 		/// <summary>
-		/// Matches the library name in the DllImport attributes of IGCloud; keep them in step.
+		/// The native library that the DllImport attributes name.
 		/// </summary>
 		public const string PluginName = "GCloud";
 

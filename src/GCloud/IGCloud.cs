@@ -4,10 +4,10 @@ namespace GCloud
 {
 	public class IGCloud : ApolloObject
 	{
-		[DllImport("GCloud", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(GCloudCommon.PluginName, CallingConvention = CallingConvention.Cdecl)]
 		private static extern int gcloud_init(byte[] data, int len);
 
-		[DllImport("GCloud", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(GCloudCommon.PluginName, CallingConvention = CallingConvention.Cdecl)]
 		public static extern void gcloud_quit();
 
 		/// <summary>
